@@ -1,0 +1,20 @@
+using UnityEngine;
+
+/// <summary>
+/// Only handles the back key, which goes one scene back in build order.
+/// </summary>
+public class SceneTwo : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+	}
+	
+	// Update is called once per frame
+	void Update () {
+        if (Input.GetKey(KeyCode.Escape))
+        {
+            // Held key: this load can repeat each frame until the scene changes.
+            Application.LoadLevel(Application.loadedLevel -1);
+        }
+    }
+}
