@@ -38,8 +38,8 @@ public class DestroyBallon : MonoBehaviour
                     Destroy(gameObject);
                     // The score rises only below 25, and the next line pulls anything above 25
                     // back down. From 24 it becomes 25, and 25 stays 25.
-                    if (FindObjectOfType<BalloonGamePlay>().ScoreCounter < 25) { FindObjectOfType<BalloonGamePlay>().ScoreCounter += 1; }
-					if (FindObjectOfType<BalloonGamePlay>().ScoreCounter > 25) { FindObjectOfType<BalloonGamePlay>().ScoreCounter = 25; }
+                    if (FindObjectOfType<SceneFive>().ScoreCounter < 25) { FindObjectOfType<SceneFive>().ScoreCounter += 1; }
+					if (FindObjectOfType<SceneFive>().ScoreCounter > 25) { FindObjectOfType<SceneFive>().ScoreCounter = 25; }
                     GameObject.Find("s_pop").GetComponent<AudioSource>().Play();
                 }
                 if (hit.collider.tag == "empty")
