@@ -18,6 +18,7 @@ public class CardCollection : MonoBehaviour {
 		countTruns = 0;
 		flag=true;
 		clickedCardName_1=string.Empty;
+		StartCoroutine(waitforEnableAndDisable());
 	}
 	void ClickOnCard()
 	{

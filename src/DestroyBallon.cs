@@ -4,7 +4,7 @@ using UnityEngine;
 using DG.Tweening;
 
 /// <summary>
-/// Every balloon has its own copy, so each instance sees every click.
+/// Every balloon has its own copy, and each instance reacts only to a click on its own collider.
 /// </summary>
 public class DestroyBallon : MonoBehaviour
 {
@@ -20,7 +20,7 @@ public class DestroyBallon : MonoBehaviour
         {
             Vector2 mousePosition = Camera.main.ScreenToWorldPoint(Input.mousePosition);
             RaycastHit2D hit = Physics2D.Raycast(mousePosition, Vector2.zero);
-            if (hit.collider != null)
+            if (hit.collider != null && hit.collider.gameObject == gameObject)
             {
                 Debug.Log(hit.collider.name);
                 if (gameObject.transform.tag == "balloon")

@@ -82,6 +82,14 @@ namespace UnityEngine
 			dragged = Pressed = null;
 		}
 
+		// Takes an object and its children out of the world, as a prefab that Instantiate copies.
+		public static GameObject Prefab(GameObject go)
+		{
+			foreach (Transform child in go.transform.children) Prefab(child.gameObject);
+			objects.Remove(go);
+			return go;
+		}
+
 		public static void Pointer(Vector3 position, bool buttonHeld)
 		{
 			Input.mousePosition = position;
