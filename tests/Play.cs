@@ -25,6 +25,11 @@ public abstract class Play : IDisposable
 
 	protected static Vector3 At(string name) { return Find(name).transform.position; }
 
+	protected static void Near(Vector3 expected, Vector3 actual)
+	{
+		Assert.True((expected - actual).x * (expected - actual).x + (expected - actual).y * (expected - actual).y < 1e-6, expected + " != " + actual);
+	}
+
 	protected static int Level { get { return Application.loadedLevel; } }
 
 	// The finishing tween "88" has brought the next button in.
