@@ -122,6 +122,7 @@ public static class Levels
 				Effects();
 				break;
 			case 11:
+				// Every theme arrives here and no script of its own leads on: shopping's Next does.
 				Add("scene").AddComponent<shopping>();
 				Box("slime", 0, 1).AddComponent<handmixing>();
 				Box("hand", 0, -3).AddComponent<Drag>();

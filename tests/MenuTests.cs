@@ -44,14 +44,6 @@ public class MenuTests : Play
 		Assert.Equal(2, Level);
 	}
 
-	[Fact]
-	public void EscapeLeavesTheThemePick()
-	{
-		Start(1);
-		Do("key Escape");
-		Assert.Equal(0, Level);
-	}
-
 	[Theory]
 	[InlineData(0, "bg", 7)]
 	[InlineData(1, "bg1", 4)]
@@ -112,6 +104,7 @@ public class MenuTests : Play
 	}
 
 	[Theory]
+	[InlineData(1, 0)]
 	[InlineData(2, 1)]
 	[InlineData(3, 2)]
 	[InlineData(15, 14)]
