@@ -7,13 +7,13 @@ public class MenuTests : Play
 	public void MainMenuPlaysOnAndOpensPages()
 	{
 		Start(0);
-		Host.Press("Next");
-		Assert.True(Sounding("play"));
-		Do("wait 0.1", "press privacy", "press more");
-		Assert.Equal(1, Level);
-		Start(0);
 		Do("press privacy", "press more");
 		Assert.Equal(new[] { "http://slimestudio.example/Privacy_Policy.html", "https://play.google.com/store/apps/developer?id=Slime+Studio" }, Engine.OpenedPages);
+		Assert.Equal(0, Level);
+		Host.Press("Next");
+		Assert.True(Sounding("play"));
+		Do("wait 0.1");
+		Assert.Equal(1, Level);
 	}
 
 	[Fact]
