@@ -115,7 +115,7 @@ namespace UnityEngine
 			bool released = !held && wasHeld;
 			wasHeld = held;
 
-			foreach (MonoBehaviour script in Scripts())
+			foreach (MonoBehaviour script in Components<MonoBehaviour>())
 				if (!script.started && script.enabled)
 				{
 					script.started = true;
@@ -133,8 +133,8 @@ namespace UnityEngine
 
 			SendTriggerEnters();
 
-			foreach (MonoBehaviour script in Scripts())
-				if (script.started && script.enabled && script != null) Call(script, "Update", null);
+			foreach (MonoBehaviour script in Components<MonoBehaviour>())
+				if (script.started && script.enabled) Call(script, "Update", null);
 
 			foreach (Invocation call in invokes.ToArray())
 			{
@@ -240,13 +240,14 @@ namespace UnityEngine
 			Console.WriteLine(e.GetType().Name + ": " + e.Message);
 		}
 
-		static List<MonoBehaviour> Scripts()
+		// Every component that is a T on the live objects, in their order.
+		internal static List<T> Components<T>()
 		{
-			List<MonoBehaviour> scripts = new List<MonoBehaviour>();
+			List<T> found = new List<T>();
 			foreach (GameObject go in objects)
 				foreach (Component c in go.components)
-					if (c is MonoBehaviour script) scripts.Add(script);
-			return scripts;
+					if (c is T component) found.Add(component);
+			return found;
 		}
 
 		static GameObject UnderPointer()
@@ -263,10 +264,7 @@ namespace UnityEngine
 		// Two enabled boxes that overlap in x and y now and did not in the last frame both hear of it.
 		static void SendTriggerEnters()
 		{
-			List<BoxCollider> boxes = new List<BoxCollider>();
-			foreach (GameObject go in objects)
-				foreach (Component c in go.components)
-					if (c is BoxCollider box && box.enabled) boxes.Add(box);
+			List<BoxCollider> boxes = Components<BoxCollider>().FindAll(box => box.enabled);
 			HashSet<(Collider, Collider)> now = new HashSet<(Collider, Collider)>();
 			List<(Collider, Collider)> enters = new List<(Collider, Collider)>();
 			for (int i = 0; i < boxes.Count; i++)

@@ -48,10 +48,8 @@ namespace UnityEngine
 
 		public static T FindObjectOfType<T>() where T : Object
 		{
-			foreach (GameObject go in Engine.objects)
-				foreach (Component c in go.components)
-					if (c is T found) return found;
-			return null;
+			List<T> found = Engine.Components<T>();
+			return found.Count > 0 ? found[0] : null;
 		}
 	}
 
