@@ -7,6 +7,8 @@ using UnityEngine;
 public static class Host
 {
 	const int DragFrames = 6;
+	// A player's press of a key lasts a few frames.
+	const int KeyFrames = 3;
 
 	public static void Start(int level)
 	{
@@ -35,7 +37,7 @@ public static class Host
 				return;
 			case "key" when words.Length == 2 && words[1] == "Escape":
 				Engine.Key(KeyCode.Escape, true);
-				Engine.Frame();
+				for (int i = 0; i < KeyFrames; i++) Engine.Frame();
 				Engine.Key(KeyCode.Escape, false);
 				return;
 			case "wait" when words.Length == 2:

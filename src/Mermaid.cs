@@ -34,10 +34,8 @@ public class Mermaid : MonoBehaviour {
 	void Update ()
 	{
 		//Back
-		if (Input.GetKey (KeyCode.Escape)) 
+		if (Input.GetKeyDown (KeyCode.Escape)) 
 		{
-			// GetKey stays true for every frame the key is held, so the load can be called more
-			// than once before the scene switches.
 			Application.LoadLevel(Application.loadedLevel -2);
 		}
 	}

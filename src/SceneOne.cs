@@ -15,7 +15,7 @@ public class SceneOne : MonoBehaviour {
 	void Update () {
 
         // In the first built scene this asks for index -1, which does not exist.
-        if (Input.GetKey(KeyCode.Escape))
+        if (Input.GetKeyDown(KeyCode.Escape))
         {
             Application.LoadLevel(Application.loadedLevel - 1);
         }

@@ -12,8 +12,7 @@ public class SceneThree : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-        // Held key: this load can repeat each frame until the scene changes.
-        if (Input.GetKey(KeyCode.Escape))
+        if (Input.GetKeyDown(KeyCode.Escape))
         {
             Application.LoadLevel(Application.loadedLevel - 1);
         }

@@ -11,9 +11,8 @@ public class SceneTwo : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-        if (Input.GetKey(KeyCode.Escape))
+        if (Input.GetKeyDown(KeyCode.Escape))
         {
-            // Held key: this load can repeat each frame until the scene changes.
             Application.LoadLevel(Application.loadedLevel -1);
         }
     }

@@ -22,8 +22,7 @@ public class Unicorn3 : MonoBehaviour {
 
 	// Update is called once per frame
 	void Update () {
-        // Held key: this load can repeat each frame until the scene changes.
-        if (Input.GetKey(KeyCode.Escape))
+        if (Input.GetKeyDown(KeyCode.Escape))
         {
             Application.LoadLevel(Application.loadedLevel - 1);
         }

@@ -23,9 +23,7 @@ public class Unicornmixing : MonoBehaviour {
 
 	// Update is called once per frame
 	void Update () {
-		// GetKey is true every frame the key is held, so the load is requested again each frame
-		// until the scene changes.
-		if (Input.GetKey( KeyCode.Escape ))
+		if (Input.GetKeyDown( KeyCode.Escape ))
 		{ 
 			Application.LoadLevel(Application.loadedLevel - 1); 
 

@@ -32,7 +32,7 @@ public class chocolate : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		if (Input.GetKey(KeyCode.Escape))
+		if (Input.GetKeyDown(KeyCode.Escape))
 		{
 			Application.LoadLevel(Application.loadedLevel - 3);
 			

@@ -20,8 +20,7 @@ public class galaxy : MonoBehaviour {
     }
 	// Update is called once per frame
 	void Update () {
-        // GetKey is true on every frame the key is held.
-        if (Input.GetKey(KeyCode.Escape))
+        if (Input.GetKeyDown(KeyCode.Escape))
         {
             Application.LoadLevel(Application.loadedLevel - 1);
         }

@@ -51,9 +51,7 @@ public class scene1 : MonoBehaviour {
 		GameManager.Instance.Selection = 0;
 	}
 	void Update(){
-		// GetKey is true every frame the key is held, so a load is requested on each of those
-		// frames.
-		if (Input.GetKey(KeyCode.Escape)) {
+		if (Input.GetKeyDown(KeyCode.Escape)) {
 			Application.LoadLevel(Application.loadedLevel - 1);
 		}
 	}

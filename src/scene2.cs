@@ -34,7 +34,7 @@ public class scene2 : MonoBehaviour {
 
 	void Update(){
 		// Escape returns to the previous build index.
-		if (Input.GetKey (KeyCode.Escape)) {
+		if (Input.GetKeyDown (KeyCode.Escape)) {
 
 			Application.LoadLevel(Application.loadedLevel - 1);
 		}

@@ -68,9 +68,7 @@ public class scene3 : MonoBehaviour {
 
     // Update is called once per frame
     void Update () {
-        // GetKey is true on every frame the key is held, so this load can be requested again until
-        // the scene changes.
-        if (Input.GetKey(KeyCode.Escape))
+        if (Input.GetKeyDown(KeyCode.Escape))
         {
             Application.LoadLevel(Application.loadedLevel - 1);
         }

@@ -27,8 +27,7 @@ public class shopping : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-        // Held key: this load can repeat each frame until the scene changes.
-        if (Input.GetKey(KeyCode.Escape))
+        if (Input.GetKeyDown(KeyCode.Escape))
         {
             Application.LoadLevel(Application.loadedLevel - 1);
         }

@@ -73,6 +73,7 @@ namespace UnityEngine
 			OpenedPages.Clear();
 			Errors.Clear();
 			Input.keys.Clear();
+			Input.keysDown.Clear();
 			Input.mousePosition = new Vector3();
 			Application.loadedLevel = 0;
 			random = new System.Random(0);
@@ -98,8 +99,8 @@ namespace UnityEngine
 
 		public static void Key(KeyCode key, bool down)
 		{
-			if (down) Input.keys.Add(key);
-			else Input.keys.Remove(key);
+			if (down && Input.keys.Add(key)) Input.keysDown.Add(key);
+			else if (!down) Input.keys.Remove(key);
 		}
 
 		public static void Run(float seconds)
@@ -162,6 +163,7 @@ namespace UnityEngine
 			destroyQueue.Clear();
 			invokes.RemoveAll(i => i.owner == null);
 			routines.RemoveAll(r => r.owner == null);
+			Input.keysDown.Clear();
 
 			if (pendingLevel >= 0)
 			{

@@ -253,10 +253,11 @@ namespace UnityEngine
 	public static class Input
 	{
 		internal static bool buttonDown;
-		internal static readonly HashSet<KeyCode> keys = new HashSet<KeyCode>();
+		// Keys held, and keys pressed since the last frame ended.
+		internal static readonly HashSet<KeyCode> keys = new HashSet<KeyCode>(), keysDown = new HashSet<KeyCode>();
 		public static Vector3 mousePosition { get; internal set; }
 		public static bool GetMouseButtonDown(int button) { return button == 0 && buttonDown; }
-		public static bool GetKey(KeyCode key) { return keys.Contains(key); }
+		public static bool GetKeyDown(KeyCode key) { return keysDown.Contains(key); }
 	}
 
 	public static class Cursor
