@@ -23,8 +23,8 @@ public class shopthings : MonoBehaviour {
 
 	// Update is called once per frame
 	void Update () {
-		// Stays true once every item is in, so this tween, sound, particles and DOTween id 88
-		// start again on every frame after that.
+		// Once every item is in, this tween, sound, particles and DOTween id 88 start once, and the
+		// script stops updating.
 		if (gluez && saltz && shavingz && boraxz && pastez && bakingz && flourz) {
 
 			Debug.Log("shopps");
@@ -33,6 +33,7 @@ public class shopthings : MonoBehaviour {
 			GameObject.Find ("flower_partical").GetComponent<ParticleSystem> ().Play ();
 			GameObject.Find ("comp_part").GetComponent<ParticleSystem> ().Play ();
 			DOTween.Play("88");
+			enabled = false;
 		}
 	}
 	/// <summary>

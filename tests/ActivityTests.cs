@@ -22,8 +22,7 @@ public class ActivityTests : Play
 		}
 		Do("wait 2");
 		Assert.Equal(new Vector3(-2.21f, -2.07f, 0), At("1a"));
-		// The panel's move starts again each frame, so it closes in on x 8.
-		Assert.InRange(At("panel").x, 8, 8.5f);
+		Assert.Equal(8, At("panel").x);
 		Assert.True(Sparkling("comp_part"));
 		Assert.True(Finished);
 	}
