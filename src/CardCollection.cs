@@ -65,12 +65,14 @@ public class CardCollection : MonoBehaviour {
 
 	IEnumerator waitaSec()
 	{
+		// The pair is taken now: a card clicked during the wait changes the names it was read from.
+		string firstCard = clickedCardName_1, secondCard = GetName.clickedCardName;
 		yield return new WaitForSeconds(1.0f);
-		FindObjectOfType<BlinkAnimation> ().repeatAnimation (clickedCardName_1);
-		FindObjectOfType<BlinkAnimation> ().repeatAnimation (GetName.clickedCardName);
+		FindObjectOfType<BlinkAnimation> ().repeatAnimation (firstCard);
+		FindObjectOfType<BlinkAnimation> ().repeatAnimation (secondCard);
 
-		GameObject.Find (clickedCardName_1).transform.GetComponent<BlinkAnimation> ().enabled = false;
-		GameObject.Find (GetName.clickedCardName).transform.GetComponent<BlinkAnimation> ().enabled = false;
+		GameObject.Find (firstCard).transform.GetComponent<BlinkAnimation> ().enabled = false;
+		GameObject.Find (secondCard).transform.GetComponent<BlinkAnimation> ().enabled = false;
 
 
 	}

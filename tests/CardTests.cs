@@ -33,5 +33,10 @@ public class CardTests : Play
 		Do("tap card3", "tap card9", "wait 2");
 		Assert.True(FaceUp("card3"));
 		Assert.True(FaceUp("card9"));
+		// A card tapped while a pair that differs waits stays up; the pair turns back.
+		Do("tap card4", "tap card5", "tap card6", "wait 1.1");
+		Assert.False(FaceUp("card4"));
+		Assert.False(FaceUp("card5"));
+		Assert.True(FaceUp("card6"));
 	}
 }
