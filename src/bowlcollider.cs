@@ -20,8 +20,7 @@ public class bowlcollider : MonoBehaviour
     IEnumerator Start()
     {
         yield return new WaitForSeconds(0.5f);
-        // Each ingredient's landing point here is the same spot its branch later moves it back to,
-        // except borax, which returns to x = -7 instead of -3.68.
+        // Each ingredient's landing point here is the same spot its branch later moves it back to.
         GameObject.Find("baking").transform.DOJump(new Vector2(3.85f, 1.31f), 6, 1, 1, false);
         GameObject.Find("borax").transform.DOJump(new Vector2(-3.68f, 1.31f), 6, 1, 1, false);
         GameObject.Find("glue").transform.DOJump(new Vector2(-4.09f, -0.86f), 6, 1, 1, false);
@@ -116,7 +115,7 @@ public class bowlcollider : MonoBehaviour
             GameObject.Find("borax").GetComponent<MeshRenderer>().enabled = true;
             GameObject.Find("borax1").GetComponent<SpriteRenderer>().enabled = false;
             GameObject.Find("flower_partical").GetComponent<ParticleSystem>().Play();
-            iTween.MoveTo(GameObject.Find("borax"), iTween.Hash("x", -7f, "y", 1.31f, "z", 0f, "time", 1f, "islocal", true, "easetype", iTween.EaseType.linear));
+            iTween.MoveTo(GameObject.Find("borax"), iTween.Hash("x", -3.68f, "y", 1.31f, "z", 0f, "time", 1f, "islocal", true, "easetype", iTween.EaseType.linear));
             iTween.RotateTo(GameObject.Find("borax"), iTween.Hash("x", 0f, "y", 0f, "z", 0f, "time", 1f, "easetype", iTween.EaseType.linear));
             yield return new WaitForSeconds(1);
             DOTween.Play("3");

@@ -33,7 +33,7 @@ public class ActivityTests : Play
 		Start(3);
 		Do("wait 2");
 		string[] items = { "baking", "borax", "glue", "salt", "shaving", "paste", "spoon" };
-		float[] homes = { 3.85f, -7, -4.09f, 2.52f, -2.37f, 3.51f };
+		float[] homes = { 3.85f, -3.68f, -4.09f, 2.52f, -2.37f, 3.51f };
 		for (int i = 0; i < 6; i++)
 		{
 			Do("drag " + items[i] + " bowl", "wait 4");
