@@ -58,8 +58,8 @@ public class FullRotate : MonoBehaviour
         if (currentEffect == SelectEffect.scalePingPong)
         {
 
-            // Loops forever, and each loop restarts from the starting scale.
-            transform.DOScale(new Vector2(1.1f, 1.1f), 0.5f).SetLoops(-1)
+            // Loops forever, scaling up to 1.1 and back down in turn.
+            transform.DOScale(new Vector2(1.1f, 1.1f), 0.5f).SetLoops(-1, LoopType.Yoyo)
                 .SetEase(Ease.InElastic);
         }
 

@@ -1,6 +1,7 @@
 // Stand-in for the DOTween tween library (DG.Tweening): the transform tweens that the scripts start,
 // run by the engine stand-in's frame loop with a linear motion. A tween starts at once (after its
-// delay) and ends on its end value; a shake ends where it began.
+// delay) and ends on its end value (a yoyo of an even count on its start value); a shake ends
+// where it began.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -11,11 +12,14 @@ namespace DG.Tweening
 
 	public enum RotateMode { Fast, WorldAxisAdd }
 
+	public enum LoopType { Restart, Yoyo }
+
 	public class Tween
 	{
 		internal Transform target;
 		internal float duration, delay, elapsed;
 		internal int loops = 1;
+		internal bool yoyo;
 		internal object id;
 		internal bool paused;
 		// Called when the tween begins: reads the start values and returns what sets the value at 0..1.
@@ -66,10 +70,10 @@ namespace DG.Tweening
 				int loop = tween.duration > 0 ? (int)(run / tween.duration) : int.MaxValue;
 				if (tween.loops >= 0 && loop >= Math.Max(1, tween.loops))
 				{
-					tween.apply(1);
+					tween.apply(tween.yoyo && tween.loops % 2 == 0 ? 0 : 1);
 					tweens.Remove(tween);
 				}
-				else tween.apply(run / tween.duration - loop);
+				else tween.apply(tween.yoyo && loop % 2 == 1 ? 1 + loop - run / tween.duration : run / tween.duration - loop);
 			}
 		}
 	}
@@ -153,10 +157,12 @@ namespace DG.Tweening
 
 	public static class TweenSettingsExtensions
 	{
-		// -1 loops for ever; each loop starts again from the start values.
-		public static T SetLoops<T>(this T tween, int loops) where T : Tween
+		// -1 loops for ever; each loop starts again from the start values, or with Yoyo every
+		// second loop runs back from the end values.
+		public static T SetLoops<T>(this T tween, int loops, LoopType loopType = LoopType.Restart) where T : Tween
 		{
 			tween.loops = loops;
+			tween.yoyo = loopType == LoopType.Yoyo;
 			return tween;
 		}
 
