@@ -293,7 +293,7 @@ public class Mermaidmixing : MonoBehaviour {
             if (counter == 19)
             {
                 iTween.RotateTo(GameObject.Find("4"), iTween.Hash("x", 0f, "y", 0f, "z", 0f, "time", 1, "Pingpong", iTween.EaseType.linear));
-                GameObject.Find("3").GetComponent<SpriteRenderer>().enabled = false;
+                GameObject.Find("2").GetComponent<SpriteRenderer>().enabled = false;
                 GameObject.Find("4").GetComponent<SpriteRenderer>().enabled = true;
                 iTween.ScaleTo(GameObject.Find("boraxlayer"), iTween.Hash("x", 0.4f, "y", 0.4f, "z", 1f, "easetype", iTween.EaseType.linear));
 
@@ -306,9 +306,9 @@ public class Mermaidmixing : MonoBehaviour {
                 GameObject.Find("5").GetComponent<SpriteRenderer>().enabled = true;
                 iTween.ScaleTo(GameObject.Find("boraxlayer"), iTween.Hash("x", 0.3f, "y", 0.3f, "z", 1f, "easetype", iTween.EaseType.linear));
             }
-            // The ">" checks run on every later entry, not once. From 22 on, the layer is driven
+            // The ">" checks run on every later entry, not once. From 21 on, the layer is driven
             // to scale 0 each time.
-            if (counter > 21)
+            if (counter > 20)
             {
                 iTween.RotateTo(GameObject.Find("6"), iTween.Hash("x", 0f, "y", 0f, "z", 0f, "time", 1, "Pingpong", iTween.EaseType.linear));
                 GameObject.Find("5").GetComponent<SpriteRenderer>().enabled = false;

@@ -108,6 +108,7 @@ public class Unicornpink1 : MonoBehaviour {
 	  if(counter == 2){
  Debug.Log("2");
 				
+	  GameObject.Find("1").GetComponent<SpriteRenderer>().enabled = false;
 	  iTween.RotateTo(GameObject.Find("2"), iTween.Hash("x", 0f,"y",0f,"z", 200f, "time", 1f, "Pingpong", iTween.EaseType.linear));
 	    GameObject.Find("finger").GetComponent<SpriteRenderer>().enabled = false;
 	    GameObject.Find("2").GetComponent<SpriteRenderer>().enabled = true;
@@ -353,9 +354,8 @@ public class Unicornpink1 : MonoBehaviour {
 		iTween.ScaleTo(GameObject.Find("boraxlayer"), iTween.Hash("x", 0.3f, "y", 0.3f, "z", 1f, "easetype", iTween.EaseType.linear));
 	  }
 
-	  // A count of exactly 21 matches no block, so that entry changes only the borax scale set
-	  // above. From 22 on, this block repeats on every entry.
-	  if(counter > 21){
+	  // From 21 on, this block repeats on every entry.
+	  if(counter > 20){
 
 	  iTween.RotateTo(GameObject.Find("7"), iTween.Hash("x", 0f,"y",0f,"z", 0f, "time", 1f, "Pingpong", iTween.EaseType.linear));
 	    GameObject.Find("6").GetComponent<SpriteRenderer>().enabled = false;

@@ -75,6 +75,7 @@ public class chocomixing : MonoBehaviour {
 			}
 			if (counter == 2) {
 				Debug.Log ("2");
+				GameObject.Find ("1").GetComponent<SpriteRenderer> ().enabled = false;
 				iTween.RotateTo (GameObject.Find ("2"), iTween.Hash ("x", 0f, "y", 0f, "z", 200f, "time", 1f, "Pingpong", iTween.EaseType.linear));
 				GameObject.Find ("finger").GetComponent<SpriteRenderer> ().enabled = false;
 				GameObject.Find ("2").GetComponent<SpriteRenderer> ().enabled = true;
@@ -285,7 +286,7 @@ public class chocomixing : MonoBehaviour {
 			if(counter ==19)
 			{
 				iTween.RotateTo (GameObject.Find ("4"), iTween.Hash ("x", 0f, "y", 0f, "z", 0f, "time", 1f, "Pingpong", iTween.EaseType.linear));
-				GameObject.Find("3").GetComponent<SpriteRenderer>().enabled = false;
+				GameObject.Find("2").GetComponent<SpriteRenderer>().enabled = false;
 				GameObject.Find("4").GetComponent<SpriteRenderer>().enabled = true;
 				iTween.ScaleTo (GameObject.Find ("boraxlayer"), iTween.Hash ("x", 0.4f, "y", 0.4f, "z", 1f, "easetype", iTween.EaseType.linear));
 			}
@@ -297,8 +298,8 @@ public class chocomixing : MonoBehaviour {
 				GameObject.Find("5").GetComponent<SpriteRenderer>().enabled = true;
 				iTween.ScaleTo (GameObject.Find ("boraxlayer"), iTween.Hash ("x", 0.3f, "y", 0.3f, "z", 1f, "easetype", iTween.EaseType.linear));
 			}
-			// Strict comparison: 21 matches no block, and every count above 21 repeats this step.
-			if(counter >21)
+			// Strict comparison: every count from 21 on repeats this step.
+			if(counter >20)
 			{
 				iTween.RotateTo (GameObject.Find ("6"), iTween.Hash ("x", 0f, "y", 0f, "z", 0f, "time", 1f, "Pingpong", iTween.EaseType.linear));
 				GameObject.Find("5").GetComponent<SpriteRenderer>().enabled = false;

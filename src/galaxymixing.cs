@@ -94,6 +94,7 @@ public class galaxymixing : MonoBehaviour
             if(counter == 2)
             {
                 Debug.Log("2");
+                GameObject.Find("1").GetComponent<SpriteRenderer>().enabled = false;
                 iTween.RotateTo(GameObject.Find("2"), iTween.Hash("x", 0.0f, "y", 0.0f, "z", 200f, "time", 1f, "Pingpong", iTween.EaseType.linear));
                 GameObject.Find("finger").GetComponent<SpriteRenderer>().enabled = false;
                 GameObject.Find("2").GetComponent<SpriteRenderer>().enabled = true;
@@ -302,7 +303,7 @@ public class galaxymixing : MonoBehaviour
             if(counter == 19)
             {
                 iTween.RotateTo(GameObject.Find("4"), iTween.Hash("x", 0.0f, "y", 0.0f, "z", 0.0f, "time", 1f, "Pingpong", iTween.EaseType.linear));
-                GameObject.Find("3").GetComponent<SpriteRenderer>().enabled = false;
+                GameObject.Find("2").GetComponent<SpriteRenderer>().enabled = false;
                 GameObject.Find("4").GetComponent<SpriteRenderer>().enabled = true;
                 iTween.ScaleTo(GameObject.Find("boraxlayer"), iTween.Hash("x", 0.4f, "y", 0.4f, "z", 1f, "easetype", iTween.EaseType.linear));
             }
@@ -314,9 +315,9 @@ public class galaxymixing : MonoBehaviour
                 GameObject.Find("5").GetComponent<SpriteRenderer>().enabled = true;
                 iTween.ScaleTo(GameObject.Find("boraxlayer"), iTween.Hash("x", 0.3f, "y", 0.3f, "z", 1f, "easetype", iTween.EaseType.linear));
             }
-            // Uses "greater than", so counter 21 matches nothing, and every hit from 22 on reruns
-            // this block; from 26 on the finishing block runs too.
-            if(counter > 21)
+            // Uses "greater than", so every hit from 21 on reruns this block; from 26 on the
+            // finishing block runs too.
+            if(counter > 20)
             {
                 iTween.RotateTo(GameObject.Find("6"), iTween.Hash("x", 0.0f, "y", 0.0f, "z", 0.0f, "time", 1f, "Pingpong", iTween.EaseType.linear));
                 GameObject.Find("5").GetComponent<SpriteRenderer>().enabled = false;

@@ -91,6 +91,7 @@ public class unicornblue1 : MonoBehaviour {
 			}
 			if (counter == 2) {
 				Debug.Log ("2");
+				GameObject.Find ("1").GetComponent<SpriteRenderer> ().enabled = false;
 				iTween.RotateTo (GameObject.Find ("2"), iTween.Hash ("x", 0f, "y", 0f, "z", 200f, "time", 1f, "Pingpong", iTween.EaseType.linear));
 				GameObject.Find ("finger").GetComponent<SpriteRenderer> ().enabled = false;
 				GameObject.Find ("2").GetComponent<SpriteRenderer> ().enabled = true;
@@ -281,7 +282,7 @@ public class unicornblue1 : MonoBehaviour {
 			// These are ranges, not single strokes, so they fire again on every later stroke. From
 			// stroke 26 on, both blocks run on the same entry: sprite 7 is turned on and then
 			// straight off for 8.
-			if (counter > 21) {
+			if (counter > 20) {
 				iTween.RotateTo (GameObject.Find ("7"), iTween.Hash ("x", 0f, "y", 0f, "z", 0f, "time", 1f, "Pingpong", iTween.EaseType.linear));
 				GameObject.Find ("6").GetComponent<SpriteRenderer> ().enabled = false;
 				GameObject.Find ("7").GetComponent<SpriteRenderer> ().enabled = true;

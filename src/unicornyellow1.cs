@@ -90,6 +90,7 @@ public class unicornyellow1 : MonoBehaviour
             if (counter == 2)
             {
                 Debug.Log("2");
+                GameObject.Find("1").GetComponent<SpriteRenderer>().enabled = false;
                 iTween.RotateTo(GameObject.Find("2"), iTween.Hash("x", 0f, "y", 0f, "z", 200f, "time", 1f, "Pingpong", iTween.EaseType.linear));
                 GameObject.Find("finger").GetComponent<SpriteRenderer>().enabled = false;
                 GameObject.Find("2").GetComponent<SpriteRenderer>().enabled = true;
@@ -347,9 +348,9 @@ public class unicornyellow1 : MonoBehaviour
                 iTween.RotateTo(GameObject.Find("6"), iTween.Hash("x", 0f, "y", 0f, "z", 200f, "time", 1f, "Pingpong", iTween.EaseType.linear));
                 iTween.ScaleTo(GameObject.Find("boraxlayer"), iTween.Hash("x", 0.3f, "y", 0.3f, "z", 1f, "easetype", iTween.EaseType.linear));
             }
-            // Strict comparisons: from touch 22 on this runs on every touch, and from touch 26 on
-            // the block below runs too. Touch 21 matches no branch.
-            if(counter > 21)
+            // Strict comparisons: from touch 21 on this runs on every touch, and from touch 26 on
+            // the block below runs too.
+            if(counter > 20)
             {
 
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -105,10 +106,13 @@ public class ActivityTests : Play
 		Assert.Equal(new Vector3(0, 0, 1), Find("waterincup").transform.localScale);
 		Do("wait 2");
 		Assert.Equal(new Vector3(3.44f, 0, 0), At(secondSpoon));
-		Drop(secondSpoon, target, 8, 1);
+		Drop(secondSpoon, target, 4, 1);
+		Assert.Equal(new Vector3(0, 0, 1), Find("boraxlayer").transform.localScale);
+		Drop(secondSpoon, target, 4, 1);
 		Assert.False(Shown("8"));
-		Drop(secondSpoon, target, 1, 1.5f);
-		Assert.True(Shown("8"));
+		Drop(secondSpoon, target, 1, 2);
+		// Each stage hid the one before, so only the finished slime shows.
+		Assert.Equal(new[] { "8" }, new[] { "1", "2", "3", "4", "5", "6", "7", "8" }.Where(Shown));
 		Assert.False(Shown("boraxlayer"));
 		Assert.True(Sparkling("flower_partical"));
 		Assert.Equal(new Vector3(7, 0, 0), At(secondSpoon));
