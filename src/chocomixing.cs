@@ -84,7 +84,7 @@ public class chocomixing : MonoBehaviour {
 
 
 			}
-			// Counts 3, 6, 9 and 12 rotate the current sprite back to 0 degrees, the others to
+			// Counts 3, 6, 9, 12 and 15 rotate the current sprite back to 0 degrees, the others to
 			// 200, giving a back-and-forth stir.
 			if (counter == 3) {
 				Debug.Log ("2");
@@ -198,7 +198,7 @@ public class chocomixing : MonoBehaviour {
 
 			if (counter == 15) {
 				Debug.Log ("6");
-				iTween.RotateTo (GameObject.Find ("6"), iTween.Hash ("x", 0f, "y", 0f, "z", 200f, "time", 1f, "Pingpong", iTween.EaseType.linear));
+				iTween.RotateTo (GameObject.Find ("6"), iTween.Hash ("x", 0f, "y", 0f, "z", 0f, "time", 1f, "Pingpong", iTween.EaseType.linear));
 				GameObject.Find ("finger").GetComponent<SpriteRenderer> ().enabled = false;
 				yield return new WaitForSeconds (1.0f);
 				GameObject.Find ("finger").GetComponent<SpriteRenderer> ().enabled = true;

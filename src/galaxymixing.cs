@@ -210,7 +210,7 @@ public class galaxymixing : MonoBehaviour
             if (counter == 15)
             {
                 Debug.Log("6");
-                iTween.RotateTo(GameObject.Find("6"), iTween.Hash("x", 0.0f, "y", 0.0f, "z", 200f, "time", 1f, "Pingpong", iTween.EaseType.linear));
+                iTween.RotateTo(GameObject.Find("6"), iTween.Hash("x", 0.0f, "y", 0.0f, "z", 0f, "time", 1f, "Pingpong", iTween.EaseType.linear));
                 GameObject.Find("finger").GetComponent<SpriteRenderer>().enabled = false;
                 yield return new WaitForSeconds(1);
                 GameObject.Find("finger").GetComponent<SpriteRenderer>().enabled = true;

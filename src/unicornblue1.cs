@@ -192,7 +192,7 @@ public class unicornblue1 : MonoBehaviour {
 			}
 			if (counter == 15) {
 				Debug.Log ("6");
-				iTween.RotateTo (GameObject.Find ("6"), iTween.Hash ("x", 0f, "y", 0f,"z",200f, "time", 1f, "Pingpong", iTween.EaseType.linear));
+				iTween.RotateTo (GameObject.Find ("6"), iTween.Hash ("x", 0f, "y", 0f,"z",0f, "time", 1f, "Pingpong", iTween.EaseType.linear));
 				GameObject.Find ("finger").GetComponent<SpriteRenderer>().enabled=false;
 				yield return new WaitForSeconds (1f);
 				GameObject.Find ("finger").GetComponent<SpriteRenderer>().enabled=true;
