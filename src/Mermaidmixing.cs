@@ -331,10 +331,8 @@ public class Mermaidmixing : MonoBehaviour {
                 iTween.MoveTo(GameObject.Find("spoon3"), iTween.Hash("x", 3.44f, "y", 0f, "z", 0f, "time", 1, "islocal", true, "easetype", iTween.EaseType.linear));
                 GameObject.Find("flower_partical").GetComponent<ParticleSystem>().Play();
                 GameObject.Find("comp_part").GetComponent<ParticleSystem>().Play();
-                // This MoveTo to x 7 is issued immediately after the MoveTo to x 3.44, with no
-                // wait between them.
-                iTween.MoveTo(GameObject.Find("spoon3"), iTween.Hash("x", 7f, "y", 0f, "z", 0f, "time", 1, "islocal", true, "easetype", iTween.EaseType.linear));
                 yield return new WaitForSeconds(1);
+                iTween.MoveTo(GameObject.Find("spoon3"), iTween.Hash("x", 7f, "y", 0f, "z", 0f, "time", 1, "islocal", true, "easetype", iTween.EaseType.linear));
                 DG.Tweening.DOTween.Play("88");
             }
         }

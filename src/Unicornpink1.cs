@@ -377,11 +377,12 @@ public class Unicornpink1 : MonoBehaviour {
 	    GameObject.Find("8").GetComponent<SpriteRenderer>().enabled = true;
 		GameObject.Find("boraxlayer").GetComponent<SpriteRenderer>().enabled = false;
 		iTween.MoveTo(GameObject.Find("spoon6"), iTween.Hash("x", 3.44f,"y", 0f,"z", 0f,"time", 1f,"islocal", true, "easetype", iTween.EaseType.linear));
-		// The finish effects start while spoon6 slides out. Tween id 88 plays one second later.
+		// The finish effects start while spoon6 slides back to 3.44. One second later it slides out
+		// and tween id 88 plays.
 		GameObject.Find("flower_partical").GetComponent<ParticleSystem>().Play();
 		GameObject.Find("comp_part").GetComponent<ParticleSystem>().Play();
-		iTween.MoveTo(GameObject.Find("spoon6"), iTween.Hash("x", 7f,"y", 0f,"z", 0f,"time", 1f,"islocal", true, "easetype", iTween.EaseType.linear));
         yield return new WaitForSeconds(1f);
+		iTween.MoveTo(GameObject.Find("spoon6"), iTween.Hash("x", 7f,"y", 0f,"z", 0f,"time", 1f,"islocal", true, "easetype", iTween.EaseType.linear));
 		DOTween.Play("88");
 		}
 	  }

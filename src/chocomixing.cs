@@ -321,10 +321,8 @@ public class chocomixing : MonoBehaviour {
 				iTween.MoveTo (GameObject.Find ("spoon1"), iTween.Hash ("x", 3.44f, "y", 0f, "z", 0f, "time", 1f, "islocal", true, "easetype", iTween.EaseType.linear));
 				GameObject.Find ("flower_partical").GetComponent<ParticleSystem>().Play();
 				GameObject.Find ("comp_part").GetComponent<ParticleSystem>().Play();
-				// This second MoveTo is issued straight after the first one with no wait between
-				// them.
-				iTween.MoveTo (GameObject.Find ("spoon1"), iTween.Hash ("x", 7.0f, "y", 0f, "z", 0f, "time", 1f, "islocal", true, "easetype", iTween.EaseType.linear));
 				yield return new WaitForSeconds (1.0f);
+				iTween.MoveTo (GameObject.Find ("spoon1"), iTween.Hash ("x", 7.0f, "y", 0f, "z", 0f, "time", 1f, "islocal", true, "easetype", iTween.EaseType.linear));
 				// "88" is a DOTween id started one second after the final particles.
 				DOTween.Play ("88");
 			}

@@ -341,10 +341,8 @@ public class galaxymixing : MonoBehaviour
                 GameObject.Find("flower_partical").GetComponent<ParticleSystem>().Play();
                 GameObject.Find("comp_part").GetComponent<ParticleSystem>().Play();
 
-                // Issued right after the move to x 3.44 with no wait, so this second move takes
-                // over the first.
-                iTween.MoveTo(GameObject.Find("spoon2"), iTween.Hash("x", 7.0f, "y", 0.0f, "z", 0.0f, "time", 1.0f, "islocal", true, "easetype", iTween.EaseType.linear));
                 yield return new WaitForSeconds(1);
+                iTween.MoveTo(GameObject.Find("spoon2"), iTween.Hash("x", 7.0f, "y", 0.0f, "z", 0.0f, "time", 1.0f, "islocal", true, "easetype", iTween.EaseType.linear));
                 // Tween id "88" runs one second after the finish, starting whatever follows the
                 // mixing.
                 DOTween.Play("88");

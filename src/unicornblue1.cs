@@ -298,13 +298,11 @@ public class unicornblue1 : MonoBehaviour {
 				GameObject.Find ("spoon4").GetComponent<BoxCollider> ().enabled = false;
 				GameObject.Find ("8").GetComponent<SpriteRenderer> ().enabled = true;
 				GameObject.Find ("boraxlayer").GetComponent<SpriteRenderer> ().enabled = false;
-				// Two MoveTo calls on the same object in the same frame. Only what iTween does
-				// with the second one decides where spoon4 ends up.
 				iTween.MoveTo (GameObject.Find ("spoon4"), iTween.Hash ("x", 3.44f, "y", 0f, "z", 0f, "time", 1f, "islocal", true, "easetype", iTween.EaseType.linear));
 				GameObject.Find ("flower_partical").GetComponent<ParticleSystem>().Play();
 				GameObject.Find ("comp_part").GetComponent<ParticleSystem>().Play();
-				iTween.MoveTo (GameObject.Find ("spoon4"), iTween.Hash ("x", 7f, "y", 0f, "z", 0f, "time", 1f, "islocal", true, "easetype", iTween.EaseType.linear));
 				yield return new WaitForSeconds (1f);
+				iTween.MoveTo (GameObject.Find ("spoon4"), iTween.Hash ("x", 7f, "y", 0f, "z", 0f, "time", 1f, "islocal", true, "easetype", iTween.EaseType.linear));
 				DOTween.Play("88");
 			}
 		}

@@ -375,10 +375,10 @@ public class unicornyellow1 : MonoBehaviour
 
                GameObject.Find("flower_partical").GetComponent<ParticleSystem>().Play();
                GameObject.Find("comp_part").GetComponent<ParticleSystem>().Play();
-                iTween.MoveTo(GameObject.Find("spoon5"), iTween.Hash("x", 7f, "y", 0f, "z", 0f, "time", 1f, "islocal", true, "easetype", iTween.EaseType.linear));
                 yield return new WaitForSeconds(1f);
-                // Plays the DOTween tweens with id "88" once the spoon has had 1 second to move
-                // off.
+                iTween.MoveTo(GameObject.Find("spoon5"), iTween.Hash("x", 7f, "y", 0f, "z", 0f, "time", 1f, "islocal", true, "easetype", iTween.EaseType.linear));
+                // Plays the DOTween tweens with id "88" as the spoon moves off, 1 second after the
+                // finish.
                 DOTween.Play("88");
             }
         }
