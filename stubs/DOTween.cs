@@ -73,7 +73,11 @@ namespace DG.Tweening
 					tween.apply(tween.yoyo && tween.loops % 2 == 0 ? 0 : 1);
 					tweens.Remove(tween);
 				}
-				else tween.apply(tween.yoyo && loop % 2 == 1 ? 1 + loop - run / tween.duration : run / tween.duration - loop);
+				else
+				{
+					float t = run / tween.duration - loop;
+					tween.apply(tween.yoyo && loop % 2 == 1 ? 1 - t : t);
+				}
 			}
 		}
 	}

@@ -99,8 +99,8 @@ namespace UnityEngine
 
 		public static void Key(KeyCode key, bool down)
 		{
-			if (down && Input.keys.Add(key)) Input.keysDown.Add(key);
-			else if (!down) Input.keys.Remove(key);
+			if (!down) Input.keys.Remove(key);
+			else if (Input.keys.Add(key)) Input.keysDown.Add(key);
 		}
 
 		public static void Run(float seconds)
