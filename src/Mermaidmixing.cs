@@ -58,9 +58,9 @@ public class Mermaidmixing : MonoBehaviour {
             yield return new WaitForSeconds(1);
             // Plays DOTween tweens by id; "1" and then "2" must exist as tween ids in the scene,
             // or nothing plays.
-            DG.Tweening.DOTween.Play("1");
+            DOTween.Play("1");
             yield return new WaitForSeconds(1);
-            DG.Tweening.DOTween.Play("2");
+            DOTween.Play("2");
             GameObject.Find("finger").GetComponent<SpriteRenderer>().enabled = true;
             // Resizing the bowl trigger is what gates the next step. Each stage sets its own size:
             // 1x3 here, 2x3 after stirring, 0.1x3 after the cup.
@@ -237,7 +237,7 @@ public class Mermaidmixing : MonoBehaviour {
                 yield return new WaitForSeconds(1);
                 iTween.MoveTo(GameObject.Find("spoon"), iTween.Hash("x", 7f, "y", 0f, "z", 0f, "time", 1, "islocal", true, "easetype", iTween.EaseType.linear));
                 GameObject.Find("finger").GetComponent<SpriteRenderer>().enabled = true;
-                DG.Tweening.DOTween.Play("41");
+                DOTween.Play("41");
                 // Widens the bowl trigger for the cup step.
                 GameObject.Find("bowl").GetComponent<BoxCollider>().size = new Vector3(2,3,0);
             }
@@ -333,7 +333,7 @@ public class Mermaidmixing : MonoBehaviour {
                 GameObject.Find("comp_part").GetComponent<ParticleSystem>().Play();
                 yield return new WaitForSeconds(1);
                 iTween.MoveTo(GameObject.Find("spoon3"), iTween.Hash("x", 7f, "y", 0f, "z", 0f, "time", 1, "islocal", true, "easetype", iTween.EaseType.linear));
-                DG.Tweening.DOTween.Play("88");
+                DOTween.Play("88");
             }
         }
     }

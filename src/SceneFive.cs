@@ -112,15 +112,15 @@ public class SceneFive : MonoBehaviour {
 			}
         }
 		
-        GameObject newBalloon = Instantiate(Balloons[index], new Vector3((float)UnityEngine.Random.Range(-4, 4), -5f), Quaternion.identity) as GameObject;
+        GameObject newBalloon = Instantiate(Balloons[index], new Vector3(UnityEngine.Random.Range(-4, 4), -5f), Quaternion.identity);
         // Only the first balloon prefab has a third child that takes this sprite id.
         if (index == 0)
         {
             newBalloon.transform.GetChild(2).GetComponent<tk2dSprite>().spriteId = GameManager.Instance.i;
         }
 
-        newBalloon.transform.GetChild(1).GetComponent<tk2dSprite>().SetSprite(this.balloonName[index1]);
-		newBalloon.transform.GetChild(0).GetComponent<tk2dSprite>().SetSprite(this.balloonNameUpper[index1]);
+        newBalloon.transform.GetChild(1).GetComponent<tk2dSprite>().SetSprite(balloonName[index1]);
+		newBalloon.transform.GetChild(0).GetComponent<tk2dSprite>().SetSprite(balloonNameUpper[index1]);
         newBalloon.transform.parent = GameObject.Find("parent").transform;
         TimeCounter--;
    

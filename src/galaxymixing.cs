@@ -69,7 +69,7 @@ public class galaxymixing : MonoBehaviour
             GameObject.Find("finger").GetComponent<SpriteRenderer>().enabled = true;
             // Resizing the bowl trigger changes which drop positions count as a hit for the next
             // tool.
-            GameObject.Find("bowl").GetComponent<BoxCollider>().size = new Vector3((float)1, (float)3, 0);
+            GameObject.Find("bowl").GetComponent<BoxCollider>().size = new Vector3(1f, 3f, 0);
         }
         else if(col.gameObject.name == "spoon")
         {
@@ -247,7 +247,7 @@ public class galaxymixing : MonoBehaviour
                 // Tween id "41" starts the cup stage.
                 DOTween.Play("41");
                 // Widens the bowl trigger to 2 for the cup drop.
-                GameObject.Find("bowl").GetComponent<BoxCollider>().size = new Vector3((float)2.0, (float)3, 0.0f);
+                GameObject.Find("bowl").GetComponent<BoxCollider>().size = new Vector3(2.0f, 3f, 0.0f);
 
             }
         }
@@ -281,7 +281,7 @@ public class galaxymixing : MonoBehaviour
             iTween.MoveTo(GameObject.Find("spoon2"), iTween.Hash("x", 3.44f, "y", 0.0f, "z", 0.0f, "time", 1.0f, "islocal", true, "easetype", iTween.EaseType.linear));
             // Narrows the bowl trigger to 0.1 wide, so spoon2 must be dropped nearly dead centre
             // to register.
-            GameObject.Find("bowl").GetComponent<BoxCollider>().size = new Vector3((float)0.1, (float)3, 0.0f);
+            GameObject.Find("bowl").GetComponent<BoxCollider>().size = new Vector3(0.1f, 3f, 0.0f);
         }
         else if(col.gameObject.name == "spoon2")
         {

@@ -3,7 +3,7 @@ using DG.Tweening;
 
 public class shake : MonoBehaviour {
     /// <summary>
-    /// Seconds, cast to float for both tweens.
+    /// Seconds, the duration of both tweens.
     /// </summary>
     public int time;
     public float strengt;
@@ -13,8 +13,8 @@ public class shake : MonoBehaviour {
     // Use this for initialization
     void Start () {
         // Position and scale shake run at the same time with the same settings.
-        base.gameObject.transform.DOShakePosition((float)time, strengt, vibrato, randomness, false);
-        base.gameObject.transform.DOShakeScale((float)time, strengt, vibrato, randomness);
+        gameObject.transform.DOShakePosition(time, strengt, vibrato, randomness, false);
+        gameObject.transform.DOShakeScale(time, strengt, vibrato, randomness);
     }
 
     // Update is called once per frame
