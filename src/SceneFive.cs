@@ -14,10 +14,10 @@ public class SceneFive : MonoBehaviour {
     {
         // Spawning also counts the timer down, so cancelling this invoke stops the clock as well.
         InvokeRepeating("Spawning", 5f, 1f);
-       StartCoroutine( waitfor2sec());
+       StartCoroutine( playIntro());
     }
 
-   IEnumerator waitfor2sec()
+   IEnumerator playIntro()
     {
         
 
@@ -91,9 +91,9 @@ public class SceneFive : MonoBehaviour {
 	
 	private void Spawning()
 	{
-        // Range with ints leaves out the upper bound, so index is 0 or 1 and index1 is 0 to 3.
+        // Range with ints leaves out the upper bound, so index is 0 or 1 and colorIndex is 0 to 3.
         int index = UnityEngine.Random.Range(0, 2);
-        int index1 = UnityEngine.Random.Range(0, 4);
+        int colorIndex = UnityEngine.Random.Range(0, 4);
         // With an int upper bound of 16 this gives 0 to 15, so the branch for 16 below never runs.
         GameManager.Instance.i = UnityEngine.Random.Range(0, 16); 
         
@@ -119,8 +119,8 @@ public class SceneFive : MonoBehaviour {
             newBalloon.transform.GetChild(2).GetComponent<tk2dSprite>().spriteId = GameManager.Instance.i;
         }
 
-        newBalloon.transform.GetChild(1).GetComponent<tk2dSprite>().SetSprite(balloonName[index1]);
-		newBalloon.transform.GetChild(0).GetComponent<tk2dSprite>().SetSprite(balloonNameUpper[index1]);
+        newBalloon.transform.GetChild(1).GetComponent<tk2dSprite>().SetSprite(balloonName[colorIndex]);
+		newBalloon.transform.GetChild(0).GetComponent<tk2dSprite>().SetSprite(balloonNameUpper[colorIndex]);
         newBalloon.transform.parent = GameObject.Find("parent").transform;
         TimeCounter--;
    
