@@ -8,15 +8,15 @@ using System.Collections;
 public class CardCollection : MonoBehaviour {
 	public string clickedCardName_1;
 	private int counter ;
-	private int countTruns;
-	private bool flag;
+	private int countTurns;
+	private bool waitingForFirstCard;
 	// Use this for initialization
 	void Start () {
 		// Starts at 1, so the second click of each pair sees an even value and triggers the
 		// comparison.
 		counter=1;
-		countTruns = 0;
-		flag=true;
+		countTurns = 0;
+		waitingForFirstCard=true;
 		clickedCardName_1=string.Empty;
 		StartCoroutine(waitforEnableAndDisable());
 	}
@@ -24,10 +24,10 @@ public class CardCollection : MonoBehaviour {
 	{
 		GameObject.Find(GetName.clickedCardName).transform.GetComponent<BlinkAnimation> ().enabled = true;
 
-		// The first card is recorded only when a pair is not already open; flag is set back to
-		// true once the pair is compared.
-		if (flag) {
-			flag = false;
+		// The first card is recorded only when a pair is not already open; waitingForFirstCard is
+		// set back to true once the pair is compared.
+		if (waitingForFirstCard) {
+			waitingForFirstCard = false;
 			clickedCardName_1=GetName.clickedCardName;
 
 			print("name "+clickedCardName_1);
@@ -46,14 +46,14 @@ public class CardCollection : MonoBehaviour {
 			{
 				print(GameObject.Find(GetName.clickedCardName).name+"=="+GameObject.Find(clickedCardName_1).name);
 				print("match0");
-				flag=true;
+				waitingForFirstCard=true;
 			}
 			else
 			{
 				print("match Not fucling matched ");
 				// Flipping back is delayed one second so the player can see both faces.
 				StartCoroutine(waitaSec() );
-				flag=true;
+				waitingForFirstCard=true;
 			}
 
 		}

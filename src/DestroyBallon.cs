@@ -28,13 +28,13 @@ public class DestroyBallon : MonoBehaviour
                     print("gift");
                     GameObject.Find("balloonParticle").transform.position = new Vector2(gameObject.transform.position.x, gameObject.transform.position.y + 0.5f);
                     GameObject.Find("balloonParticle").GetComponent<ParticleSystem>().Play();
-                    GameObject temObject = Instantiate(GameObject.Find("gift_new"), new Vector2(gameObject.transform.position.x, gameObject.transform.position.y + 0.5f), Quaternion.identity);
+                    GameObject gift = Instantiate(GameObject.Find("gift_new"), new Vector2(gameObject.transform.position.x, gameObject.transform.position.y + 0.5f), Quaternion.identity);
                     // The gift copy takes its sprite name from the balloon's third child, so that
                     // child needs a tk2dSprite.
-                    temObject.transform.GetComponent<tk2dSprite>().SetSprite(gameObject.transform.GetChild(2).GetComponent<tk2dSprite>().CurrentSprite.name);
+                    gift.transform.GetComponent<tk2dSprite>().SetSprite(gameObject.transform.GetChild(2).GetComponent<tk2dSprite>().CurrentSprite.name);
                     print(gameObject.transform.GetChild(2).GetComponent<tk2dSprite>().CurrentSprite.name);
-                    temObject.transform.DOMove(GameObject.Find("score").transform.position, 0.5f);
-                    temObject.transform.DOScale(new Vector2(0, 0), 0.5f);
+                    gift.transform.DOMove(GameObject.Find("score").transform.position, 0.5f);
+                    gift.transform.DOScale(new Vector2(0, 0), 0.5f);
                     Destroy(gameObject);
                     // The score rises only below 25, and the next line pulls anything above 25
                     // back down. From 24 it becomes 25, and 25 stays 25.
